@@ -34,8 +34,8 @@ public class Debug
     /// <summary>
     /// Every method below is marked Conditional("ENABLE_LOG"): without that symbol the compiler
     /// drops each call entirely, including evaluation of its arguments, so strings built for
-    /// logging cost nothing. Even with the symbol defined the bodies are empty, so these calls
-    /// never draw, assert or log anything. Because this class is named Debug in the global
+    /// logging cost nothing. With the symbol defined each call is handed to the UnityEngine.Debug
+    /// method of the same name. Because this class is named Debug in the global
     /// namespace, it hides UnityEngine.Debug in scripts that refer to Debug unqualified, and their
     /// logging calls land here. Code that must really reach Unity's logger has to name
     /// UnityEngine.Debug in full, as the two properties above do. Methods must stay void for
@@ -46,16 +46,19 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void Break()
     {
+        UnityEngine.Debug.Break();
     }
 
     [Conditional("ENABLE_LOG")]
     public static void ClearDeveloperConsole()
     {
+        UnityEngine.Debug.ClearDeveloperConsole();
     }
 
     [Conditional("ENABLE_LOG")]
     public static void DebugBreak()
     {
+        UnityEngine.Debug.DebugBreak();
     }
 
     #region DrawLine
@@ -64,6 +67,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawLine(Vector3 start, Vector3 end)
     {
+        UnityEngine.Debug.DrawLine(start, end);
     }
 
     /// <param name="start">start point</param>
@@ -72,6 +76,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawLine(Vector3 start, Vector3 end, Color color)
     {
+        UnityEngine.Debug.DrawLine(start, end, color);
     }
 
     /// <param name="start">start point</param>
@@ -81,6 +86,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration)
     {
+        UnityEngine.Debug.DrawLine(start, end, color, duration);
     }
 
     /// <param name="start">start point</param>
@@ -91,6 +97,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest)
     {
+        UnityEngine.Debug.DrawLine(start, end, color, duration, depthTest);
     }
     #endregion
 
@@ -100,6 +107,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawRay(Vector3 start, Vector3 dir)
     {
+        UnityEngine.Debug.DrawRay(start, dir);
     }
 
     /// <param name="start">start point</param>
@@ -108,6 +116,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawRay(Vector3 start, Vector3 dir, Color color)
     {
+        UnityEngine.Debug.DrawRay(start, dir, color);
     }
 
     /// <param name="start">start point</param>
@@ -117,6 +126,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration)
     {
+        UnityEngine.Debug.DrawRay(start, dir, color, duration);
     }
 
     /// <param name="start">start point</param>
@@ -127,6 +137,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration, bool depthTest)
     {
+        UnityEngine.Debug.DrawRay(start, dir, color, duration, depthTest);
     }
     #endregion
 
@@ -135,6 +146,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void Assert(bool condition)
     {
+        UnityEngine.Debug.Assert(condition);
     }
 
     /// <param name="condition"></param>
@@ -142,6 +154,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void Assert(bool condition, object message)
     {
+        UnityEngine.Debug.Assert(condition, message);
     }
     #endregion
 
@@ -150,6 +163,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void Log(object message)
     {
+        UnityEngine.Debug.Log(message);
     }
 
     /// <param name="message">object to be logged</param>
@@ -157,6 +171,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void Log(object message, Object context)
     {
+        UnityEngine.Debug.Log(message, context);
     }
     #endregion
 
@@ -165,6 +180,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogError(object message)
     {
+        UnityEngine.Debug.LogError(message);
     }
 
     /// <param name="message">object to be logged</param>
@@ -172,6 +188,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogError(object message, Object context)
     {
+        UnityEngine.Debug.LogError(message, context);
     }
     #endregion
 
@@ -180,6 +197,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogException(System.Exception exception)
     {
+        UnityEngine.Debug.LogException(exception);
     }
 
     /// <param name="exception">exception to logged</param>
@@ -187,6 +205,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogException(System.Exception exception, Object context)
     {
+        UnityEngine.Debug.LogException(exception, context);
     }
     #endregion
 
@@ -195,6 +214,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogWarning(object message)
     {
+        UnityEngine.Debug.LogWarning(message);
     }
 
     /// <param name="message">object to be logged</param>
@@ -202,6 +222,7 @@ public class Debug
     [Conditional("ENABLE_LOG")]
     public static void LogWarning(object message, Object context)
     {
+        UnityEngine.Debug.LogWarning(message, context);
     }
     #endregion
     #endregion

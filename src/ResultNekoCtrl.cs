@@ -33,13 +33,12 @@ public class ResultNekoCtrl : MonoBehaviour {
         {
             _collider.radius = PuzzleConstBox.appearSmallRadius;
 
-            // Only Small also resizes the appear object; Normal and Mini change just the collider
-            // radius.
+            // Small and Mini also resize the appear object; Normal keeps its full size.
             _appear.SetSize(NekoAppearSize.Small);
         }else if(pSize == NekoAppearSize.Mini)
         {
             _collider.radius = PuzzleConstBox.appearMiniRadius;
-
+            _appear.SetSize(NekoAppearSize.Mini);
         }
     }
 
