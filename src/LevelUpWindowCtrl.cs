@@ -25,6 +25,8 @@ public class LevelUpWindowCtrl : MonoBehaviour {
 
     [SerializeField] SNSPlayerLevelCtrl _shareLevelUp;
 
+    private Tween _starAuraTween;
+
     // Use this for initialization
     void Start () {
     }
@@ -76,9 +78,9 @@ public class LevelUpWindowCtrl : MonoBehaviour {
         _star.transform.localScale = Vector3.zero;
         // The title moves only once the star has finished scaling in, via OnCompleteStar.
         _star.transform.DOScale(1, 0.5f).SetEase(Ease.OutBack).OnComplete(OnCompleteStar);
-        // Loops forever (-1); FastBeyond360 keeps the full 360 turn instead of treating it as zero
-        // rotation.
-        _starAura.transform.DOLocalRotate(new Vector3(0,0,360),2,RotateMode.FastBeyond360).SetLoops(-1,LoopType.Restart).SetEase(Ease.Linear);
+        // Loops (-1) until the window closes; FastBeyond360 keeps the full 360 turn instead of
+        // treating it as zero rotation.
+        _starAuraTween = _starAura.transform.DOLocalRotate(new Vector3(0,0,360),2,RotateMode.FastBeyond360).SetLoops(-1,LoopType.Restart).SetEase(Ease.Linear);
 
 
         _iconHeart.SetActive(true);
@@ -137,6 +139,7 @@ public class LevelUpWindowCtrl : MonoBehaviour {
         LobbyCtrl.Instance.UpdateTopInformation();
 
         GameResultManager.Instance.SendMessage("ShowResultForm");
+        _starAuraTween?.Kill();
         gameObject.SetActive(false);
     }
 

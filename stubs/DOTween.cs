@@ -18,6 +18,7 @@ public class Tween
     Ease _ease = Ease.OutQuad;
     int _loops = 1;
     TweenCallback _onComplete;
+    bool _killed;
 
     internal Tween(Vector3 pStart, Vector3 pEnd, float pDuration, Action<Vector3> pSetter)
     {
@@ -28,6 +29,7 @@ public class Tween
     public Tween SetEase(Ease pEase) { _ease = pEase; return this; }
     public Tween SetLoops(int pLoops, LoopType pLoopType) { _loops = pLoops; return this; }
     public Tween OnComplete(TweenCallback pAction) { _onComplete = pAction; return this; }
+    public void Kill() => _killed = true;
 
     IEnumerator Run(Vector3 pStart, Vector3 pEnd, float pDuration, Action<Vector3> pSetter)
     {
@@ -36,6 +38,7 @@ public class Tween
         while (_loops < 0 || lElapsed < pDuration * _loops)
         {
             yield return null;
+            if (_killed) yield break;
             lElapsed += Time.deltaTime;
             float t = _loops >= 0 && lElapsed >= pDuration * _loops ? 1 : lElapsed % pDuration / pDuration;
             float e = _ease == Ease.Linear ? t : _ease == Ease.OutBack

@@ -35,7 +35,9 @@ public class ResultScreenTests
         Assert.Equal(470, Window<Transform>("_title").localPosition.y, 3);
         float lTurn = Window<Transform>("_starAura").localEulerAngles.z;
         Run("wait 1.5"); // past the end of the aura's first 2 s turn
-        Assert.NotEqual(lTurn, Window<Transform>("_starAura").localEulerAngles.z, 0);
+        Assert.NotEqual(lTurn, lTurn = Window<Transform>("_starAura").localEulerAngles.z, 0);
+        Run("ok", "wait 1"); // closed: the aura stops
+        Assert.Equal(lTurn, Window<Transform>("_starAura").localEulerAngles.z);
     }
 
     [Fact]
